@@ -1,13 +1,76 @@
 namespace PSTConverterWizard
 {
 using System;
+using System.Configuration;
 using System.Linq;
+using System.Windows.Forms;
 using Aspose.Email.Clients;
 using Aspose.Email.Clients.Exchange;
 using Aspose.Email.Clients.Exchange.WebService;
+using Microsoft.Identity.Client;
 
-public partial class MainWindow
+public partial class MainWindow : Form
 {
+private IEWSClient Client;
+private IPublicClientApplication clIAppe;
+private System.Net.ICredentials credentials;
+private string EWSUrl;
+private ExchangeMailboxInfo mboxinfoVar;
+private string targetRootFolder;
+
+public MainWindow()
+{
+    InitializeComponent();
+    cmbSourceMode.Items.AddRange(new object[] { A.c2878afbea1190a57922005d3f7c19e80.c08dc7c2c42f25674b1a802dccba9fe73(5713), A.c2878afbea1190a57922005d3f7c19e80.c08dc7c2c42f25674b1a802dccba9fe73(5728), A.c2878afbea1190a57922005d3f7c19e80.c08dc7c2c42f25674b1a802dccba9fe73(5757), A.c2878afbea1190a57922005d3f7c19e80.c08dc7c2c42f25674b1a802dccba9fe73(5801) });
+    cmbSourceMode.SelectedIndex = 0;
+    cmbFolderKind.SelectedIndex = 0;
+
+    // App.config names the application's client id and, where the sign-in service is a stand-in,
+    // the type of the HttpClient factory that MSAL uses; without it MSAL uses its own HttpClient.
+    PublicClientApplicationBuilder builder = PublicClientApplicationBuilder.Create(ConfigurationManager.AppSettings["ClientId"]);
+    string httpClientFactory = ConfigurationManager.AppSettings["HttpClientFactory"];
+    if (!string.IsNullOrEmpty(httpClientFactory))
+        builder = builder.WithHttpClientFactory((IMsalHttpClientFactory)Activator.CreateInstance(Type.GetType(httpClientFactory, true)));
+    clIAppe = builder.Build();
+}
+
+/// <summary>
+/// Signs in with the admin address and password, then resolves the target folder for the source
+/// folder path on the Exchange page and shows its Uri.
+/// </summary>
+private void btnMove_Click(object sender, EventArgs e)
+{
+    try
+    {
+        clIAppe.AcquireTokenByUsernamePassword(new[] { "https://graph.microsoft.com/.default" }, txt_AdminP.Text, txt_Adminpass.Text).ExecuteAsync().Wait();
+    }
+    catch (Exception ex)
+    {
+        lblMoveResult.Text = ex.GetBaseException().Message;
+        return;
+    }
+
+    EWSUrl = txtEWSUrl.Text;
+    targetRootFolder = txtTargetRootFolder.Text;
+    string path = txtSourceFolderPath.Text;
+    string folderKind = cmbFolderKind.Text;
+    ExchangeFolderInfo exchFolder = null;
+    CreateExchFolderForMoveOperation((int)numPSTType.Value, txtTargetMailbox.Text, ref exchFolder, path, path.Substring(path.LastIndexOf('\\') + 1), true, folderKind == "Contacts", folderKind == "Calendar", folderKind == "Notes", folderKind == "Tasks", chkFnSIdentity.Checked);
+    lblMoveResult.Text = exchFolder != null ? exchFolder.Uri : "No target folder found.";
+}
+
+/// <summary>Sets the standard folder names to Exchange's well-known folder names.</summary>
+private void PrepareStaticFoldertoWK(ref string deletedItems, ref string inbox, ref string outbox, ref string drafts, ref string sentItems, ref string junkMail, ref string calendar)
+{
+    deletedItems = "DeletedItems";
+    inbox = "Inbox";
+    outbox = "Outbox";
+    drafts = "Drafts";
+    sentItems = "SentItems";
+    junkMail = "JunkEmail";
+    calendar = "Calendar";
+}
+
 /// <summary>
 /// Resolves the target Exchange folder for one source folder path and writes it into exchFolder;
 /// every failure is swallowed, so on error exchFolder keeps whatever value it had when the failing
@@ -434,11 +497,11 @@ private void CreateExchFolderForMoveOperation(int PSTType, string servername, re
                         }
                         catch (Exception)
                         {
-                            // Fallback when the full path fails: only the current folder's name is
+                            // Fallback when the full path fails: only the folder name (FolderName) is
                             // used, creating a flat folder directly under the root.
-                            Client.FolderExists(mboxinfoVar.RootUri, currentFolderName, out exchFolder);
+                            Client.FolderExists(mboxinfoVar.RootUri, FolderName, out exchFolder);
                             if (exchFolder == null)
-                                exchFolder = Client.CreateFolder(mboxinfoVar.RootUri, currentFolderName);
+                                exchFolder = Client.CreateFolder(mboxinfoVar.RootUri, FolderName);
                         }
 
                     }
