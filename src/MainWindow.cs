@@ -177,8 +177,8 @@ private void CreateExchFolderForMoveOperation(int PSTType, string servername, re
                     {
                         // The tasks, calendar and contacts branches share one algorithm. With no
                         // backslash the standard folder is used. Otherwise each leading segment is
-                        // looked up or created under RootUri; every segment is searched from the
-                        // root, not from the previous one.
+                        // looked up or created under the folder of the one before, the first under
+                        // RootUri.
                         indexvar = pathvar.IndexOf('\\');
                         if (indexvar == -1)
                         {
@@ -186,14 +186,16 @@ private void CreateExchFolderForMoveOperation(int PSTType, string servername, re
                         }
                         else
                         {
+                            string parentUri = mboxinfoVar.RootUri;
                             while (indexvar != -1)
                             {
                                 currentpath = pathvar.Substring(0, indexvar);
-                                Client.FolderExists(mboxinfoVar.RootUri, currentpath, out exchFolder);
+                                Client.FolderExists(parentUri, currentpath, out exchFolder);
                                 if (exchFolder == null)
                                 {
-                                    exchFolder = Client.CreateFolder(mboxinfoVar.RootUri, currentpath, ExchangeFolderType.TasksFolder);
+                                    exchFolder = Client.CreateFolder(parentUri, currentpath, ExchangeFolderType.TasksFolder);
                                 }
+                                parentUri = exchFolder.Uri;
                                 // Drops the consumed segment and its separator, for example
                                 // "A\B\C" becomes "B\C", then "C", which leaves the last segment
                                 // for the step below.
@@ -242,14 +244,16 @@ private void CreateExchFolderForMoveOperation(int PSTType, string servername, re
                         }
                         else
                         {
+                            string parentUri = mboxinfoVar.RootUri;
                             while (indexvar != -1)
                             {
                                 currentpath = pathvar.Substring(0, indexvar);
-                                Client.FolderExists(mboxinfoVar.RootUri, currentpath, out exchFolder);
+                                Client.FolderExists(parentUri, currentpath, out exchFolder);
                                 if (exchFolder == null)
                                 {
-                                    exchFolder = Client.CreateFolder(mboxinfoVar.RootUri, currentpath, ExchangeFolderType.CalendarFolder);
+                                    exchFolder = Client.CreateFolder(parentUri, currentpath, ExchangeFolderType.CalendarFolder);
                                 }
+                                parentUri = exchFolder.Uri;
                                 pathvar = pathvar.Remove(0, indexvar + 1);
                                 indexvar = pathvar.IndexOf('\\');
                             }
@@ -281,14 +285,16 @@ private void CreateExchFolderForMoveOperation(int PSTType, string servername, re
                         }
                         else
                         {
+                            string parentUri = mboxinfoVar.RootUri;
                             while (indexvar != -1)
                             {
                                 currentpath = pathvar.Substring(0, indexvar);
-                                Client.FolderExists(mboxinfoVar.RootUri, currentpath, out exchFolder);
+                                Client.FolderExists(parentUri, currentpath, out exchFolder);
                                 if (exchFolder == null)
                                 {
-                                    exchFolder = Client.CreateFolder(mboxinfoVar.RootUri, currentpath, ExchangeFolderType.ContactsFolder);
+                                    exchFolder = Client.CreateFolder(parentUri, currentpath, ExchangeFolderType.ContactsFolder);
                                 }
+                                parentUri = exchFolder.Uri;
                                 pathvar = pathvar.Remove(0, indexvar + 1);
                                 indexvar = pathvar.IndexOf('\\');
                             }
