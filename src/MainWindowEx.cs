@@ -153,7 +153,7 @@ namespace PSTConverterWizard
                     // The else branch runs only when neither outer marker was found. It is checked
                     // case-sensitively with the current culture. If this marker is not found, the
                     // text is returned unchanged.
-                    if (base64Text.IndexOf(StringTable.Get(36383), 0) > 0)
+                    if (base64Text.IndexOf(StringTable.Get(36383), 0) >= 0)
                     {
                         // Many replacement strings in this branch are the same StringTable entries
                         // used as replacements in the first branch. Changing one of those entries
