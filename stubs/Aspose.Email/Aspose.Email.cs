@@ -203,27 +203,19 @@ namespace Aspose.Email.Clients.Exchange.WebService
 
         public bool FolderExists(string parentFolderUri, string folderPath, out ExchangeFolderInfo folderInfo)
         {
-            Folder folder = Resolve(parentFolderUri);
-            foreach (string name in Segments(folderPath))
-            {
-                if (!folder.Children.TryGetValue(name, out folder))
-                {
-                    folderInfo = null;
-                    return false;
-                }
-            }
-            folderInfo = new ExchangeFolderInfo(folder.Uri);
-            return true;
+            string[] names = Segments(folderPath);
+            Folder folder = Walk(parentFolderUri, names, names.Length);
+            folderInfo = folder != null ? new ExchangeFolderInfo(folder.Uri) : null;
+            return folder != null;
         }
 
         public ExchangeFolderInfo CreateFolder(string parentFolderUri, string folderPath)
         {
             string[] names = Segments(folderPath);
             if (names.Length == 0) throw new ArgumentException("No folder name given.");
-            ExchangeFolderInfo parent;
-            string leading = string.Join(UseSlashAsFolderSeparator ? "/" : "\\", names, 0, names.Length - 1);
-            if (!FolderExists(parentFolderUri, leading, out parent)) throw new InvalidOperationException("The folder " + leading + " does not exist.");
-            return new ExchangeFolderInfo(MailboxStore.Add(MailboxStore.Find(parent.Uri), names[names.Length - 1]).Uri);
+            Folder parent = Walk(parentFolderUri, names, names.Length - 1);
+            if (parent == null) throw new InvalidOperationException("The parent of " + folderPath + " does not exist.");
+            return new ExchangeFolderInfo(MailboxStore.Add(parent, names[names.Length - 1]).Uri);
         }
 
         public ExchangeFolderInfo CreateFolder(string parentFolderUri, string folderPath, ExchangeFolderType folderType)
@@ -236,6 +228,15 @@ namespace Aspose.Email.Clients.Exchange.WebService
             if (string.Equals(folderUri, "msgfolderroot", StringComparison.OrdinalIgnoreCase))
                 return MailboxStore.Find(MailboxStore.Mailbox(actingMailbox).RootUri + "/" + MailboxStore.TopOfInformationStore);
             return MailboxStore.Find(folderUri);
+        }
+
+        // The folder that the first count names lead to from the parent, or null where one is missing.
+        private Folder Walk(string parentFolderUri, string[] names, int count)
+        {
+            Folder folder = Resolve(parentFolderUri);
+            for (int i = 0; i < count && folder != null; i++)
+                folder.Children.TryGetValue(names[i], out folder);
+            return folder;
         }
 
         private string[] Segments(string folderPath)
