@@ -131,18 +131,18 @@ private void CreateExchFolderForMoveOperation(int PSTType, string servername, re
                 {
                     try
                     {
-                        // If impersonation fails the mailbox lookup still runs; if that also
-                        // fails, mboxinfoVar stays on the admin mailbox.
+                        // A failed impersonation or mailbox lookup ends the call with exchFolder
+                        // unchanged, so nothing lands in the admin mailbox in the user's place.
                         try
                         {
                             Client.ImpersonateUser(ItemChoice.SmtpAddress, servername);
                         }
-                        catch (Exception) { }
+                        catch (Exception) { return; }
                         ExchangeMailboxInfo mailboxinfo = Client.GetMailboxInfo(servername);
                         mboxinfoVar = mailboxinfo;
 
                     }
-                    catch (Exception) { }
+                    catch (Exception) { return; }
                 }
 
             }

@@ -103,6 +103,9 @@ namespace PSTConverterWizard.Tests
             Get<NumericUpDown>("numPSTType").Value = 23;
             Get<TextBox>("txtTargetMailbox").Text = "";
             Assert.Equal(Top + "/Inbox/Plans", Move("Inbox\\Plans"));
+            // A target mailbox that can't be impersonated moves nothing, not even into the admin's.
+            Get<TextBox>("txtTargetMailbox").Text = "nobody";
+            Assert.Equal("No target folder found.", Move("Inbox\\Ideas"));
         }
 
         [Fact]

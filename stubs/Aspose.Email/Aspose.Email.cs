@@ -1,6 +1,6 @@
 // Stand-in for Aspose.Email, which can't be had here (it needs a paid licence). It holds only the
 // members that PSTConverterWizard calls. In place of the Exchange server it keeps, for the process,
-// mailboxes by address, each made on first use with its root, the top of its information store
+// mailboxes by SMTP address, each made on first use with its root, the top of its information store
 // (also reachable as the Uri "msgfolderroot") and the standard folders under that. A folder's Uri
 // is its mailbox's address followed by its path.
 using System;
@@ -125,7 +125,7 @@ namespace Aspose.Email.Clients.Exchange.WebService
 
         public static ExchangeMailboxInfo Mailbox(string address)
         {
-            if (string.IsNullOrEmpty(address)) throw new ArgumentException("No mailbox address given.");
+            if (string.IsNullOrEmpty(address) || address.IndexOf('@') < 0) throw new ArgumentException("No mailbox has the address " + address + ".");
             ExchangeMailboxInfo info;
             if (!Mailboxes.TryGetValue(address, out info))
             {
