@@ -519,13 +519,14 @@ private void CreateExchFolderForMoveOperation(int PSTType, string servername, re
             
             else if (isContactsFolder == true)
             {
-                string tar = pathvar.Replace(@"\", "/");
+                string tar = pathvar;
                 // Outside identity mode everything lives under targetRootFolder, for example
-                // "Root/Sub/Leaf". These branches only look up the folder and never create it, so
-                // exchFolder stays null when the folder is missing.
-                string path1 = targetRootFolder + "/" + tar;
+                // "Root\Sub\Leaf" here and "Root/Sub/Leaf" for mail. These branches only look up
+                // the folder and never create it, so exchFolder stays null when the folder is missing.
+                string path1 = targetRootFolder + @"\" + tar;
 
-                // The slash separator is turned off just for this lookup and restored right after.
+                // The slash separator is turned off just for this lookup, so the path splits on
+                // backslashes, and restored right after.
                 // If FolderExists throws, it is left off for the rest of this call, but the next
                 // call builds a new client.
                 Client.UseSlashAsFolderSeparator = false;
@@ -534,8 +535,8 @@ private void CreateExchFolderForMoveOperation(int PSTType, string servername, re
             }
             else if (isCalendarFolder == true)
             {
-                string tar = pathvar.Replace(@"\", "/");
-                string path1 = targetRootFolder + "/" + tar;
+                string tar = pathvar;
+                string path1 = targetRootFolder + @"\" + tar;
 
                 Client.UseSlashAsFolderSeparator = false;
                 Client.FolderExists(mboxinfoVar.CalendarUri, path1, out exchFolder);
@@ -543,8 +544,8 @@ private void CreateExchFolderForMoveOperation(int PSTType, string servername, re
             }
             else if (isTasksFolder == true)
             {
-                string tar = pathvar.Replace(@"\", "/");
-                string path1 = targetRootFolder + "/" + tar;
+                string tar = pathvar;
+                string path1 = targetRootFolder + @"\" + tar;
 
                 Client.UseSlashAsFolderSeparator = false;
                 Client.FolderExists(mboxinfoVar.TasksUri, path1, out exchFolder);

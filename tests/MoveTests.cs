@@ -80,6 +80,8 @@ namespace PSTConverterWizard.Tests
         public void OutsideIdentityModeAFolderIsOnlyLookedUpUnderTheTargetRoot()
         {
             Move("Inbox\\Projects");
+            Move("Tasks\\Work");
+            Move("Tasks\\Work\\Team");
             Get<CheckBox>("chkFnSIdentity").Checked = false;
             Get<TextBox>("txtTargetRootFolder").Text = "Inbox";
 
@@ -87,6 +89,8 @@ namespace PSTConverterWizard.Tests
             Assert.Equal("No target folder found.", Move("Plans"));
             Get<CheckBox>("chkMailboxRoot").Checked = true;
             Assert.Equal("No target folder found.", Move("Projects"));
+            Get<TextBox>("txtTargetRootFolder").Text = "Work";
+            Assert.Equal(Top + "/Tasks/Work/Team", Move("Team", "Tasks"));
         }
 
         [Fact]
