@@ -133,11 +133,7 @@ private void CreateExchFolderForMoveOperation(int PSTType, string servername, re
                     {
                         // A failed impersonation or mailbox lookup ends the call with exchFolder
                         // unchanged, so nothing lands in the admin mailbox in the user's place.
-                        try
-                        {
-                            Client.ImpersonateUser(ItemChoice.SmtpAddress, servername);
-                        }
-                        catch (Exception) { return; }
+                        Client.ImpersonateUser(ItemChoice.SmtpAddress, servername);
                         ExchangeMailboxInfo mailboxinfo = Client.GetMailboxInfo(servername);
                         mboxinfoVar = mailboxinfo;
 
@@ -519,11 +515,10 @@ private void CreateExchFolderForMoveOperation(int PSTType, string servername, re
             
             else if (isContactsFolder == true)
             {
-                string tar = pathvar;
                 // Outside identity mode everything lives under targetRootFolder, for example
                 // "Root\Sub\Leaf" here and "Root/Sub/Leaf" for mail. These branches only look up
                 // the folder and never create it, so exchFolder stays null when the folder is missing.
-                string path1 = targetRootFolder + @"\" + tar;
+                string path1 = targetRootFolder + @"\" + pathvar;
 
                 // The slash separator is turned off just for this lookup, so the path splits on
                 // backslashes, and restored right after.
@@ -535,8 +530,7 @@ private void CreateExchFolderForMoveOperation(int PSTType, string servername, re
             }
             else if (isCalendarFolder == true)
             {
-                string tar = pathvar;
-                string path1 = targetRootFolder + @"\" + tar;
+                string path1 = targetRootFolder + @"\" + pathvar;
 
                 Client.UseSlashAsFolderSeparator = false;
                 Client.FolderExists(mboxinfoVar.CalendarUri, path1, out exchFolder);
@@ -544,8 +538,7 @@ private void CreateExchFolderForMoveOperation(int PSTType, string servername, re
             }
             else if (isTasksFolder == true)
             {
-                string tar = pathvar;
-                string path1 = targetRootFolder + @"\" + tar;
+                string path1 = targetRootFolder + @"\" + pathvar;
 
                 Client.UseSlashAsFolderSeparator = false;
                 Client.FolderExists(mboxinfoVar.TasksUri, path1, out exchFolder);
