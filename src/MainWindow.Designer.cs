@@ -7,7 +7,7 @@ namespace PSTConverterWizard
     {
         private void InitializeComponent()
         {
-            this.cb0bfb1496acec8b3ef864fc6e070a564 = new System.Windows.Forms.TabControl();
+            this.tabControl = new System.Windows.Forms.TabControl();
             this.tabSource = new System.Windows.Forms.TabPage();
             this.c66761af79c2ef8f6dcc2e89986d5e010 = new System.Windows.Forms.TabPage();
             this.ced50dfdb763722f61c2ca7054337a052 = new System.Windows.Forms.TabPage();
@@ -53,15 +53,15 @@ namespace PSTConverterWizard
             this.lblMoveResult = new System.Windows.Forms.Label();
             this.SuspendLayout();
             //
-            // cb0bfb1496acec8b3ef864fc6e070a564
+            // tabControl
             //
-            this.cb0bfb1496acec8b3ef864fc6e070a564.Controls.Add(this.tabSource);
-            this.cb0bfb1496acec8b3ef864fc6e070a564.Controls.Add(this.c66761af79c2ef8f6dcc2e89986d5e010);
-            this.cb0bfb1496acec8b3ef864fc6e070a564.Controls.Add(this.ced50dfdb763722f61c2ca7054337a052);
-            this.cb0bfb1496acec8b3ef864fc6e070a564.Controls.Add(this.tabExchange);
-            this.cb0bfb1496acec8b3ef864fc6e070a564.Location = new System.Drawing.Point(12, 12);
-            this.cb0bfb1496acec8b3ef864fc6e070a564.Name = "cb0bfb1496acec8b3ef864fc6e070a564";
-            this.cb0bfb1496acec8b3ef864fc6e070a564.Size = new System.Drawing.Size(616, 400);
+            this.tabControl.Controls.Add(this.tabSource);
+            this.tabControl.Controls.Add(this.c66761af79c2ef8f6dcc2e89986d5e010);
+            this.tabControl.Controls.Add(this.ced50dfdb763722f61c2ca7054337a052);
+            this.tabControl.Controls.Add(this.tabExchange);
+            this.tabControl.Location = new System.Drawing.Point(12, 12);
+            this.tabControl.Name = "tabControl";
+            this.tabControl.Size = new System.Drawing.Size(616, 400);
             //
             // tabSource
             //
@@ -215,7 +215,7 @@ namespace PSTConverterWizard
             // MainWindow
             //
             this.ClientSize = new System.Drawing.Size(640, 470);
-            this.Controls.Add(this.cb0bfb1496acec8b3ef864fc6e070a564);
+            this.Controls.Add(this.tabControl);
             this.Controls.Add(this.c52079069c2cc0eff4433ec7689c79597);
             this.Controls.Add(this.c81b5d97b9e1e86e7b338c76a97ce6fb5);
             this.Name = "MainWindow";
@@ -224,7 +224,7 @@ namespace PSTConverterWizard
             this.ResumeLayout(false);
         }
 
-        private System.Windows.Forms.TabControl cb0bfb1496acec8b3ef864fc6e070a564;
+        private System.Windows.Forms.TabControl tabControl;
         private System.Windows.Forms.TabPage tabSource;
         private System.Windows.Forms.TabPage c66761af79c2ef8f6dcc2e89986d5e010;
         private System.Windows.Forms.TabPage ced50dfdb763722f61c2ca7054337a052;

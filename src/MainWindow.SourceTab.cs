@@ -10,13 +10,13 @@ namespace PSTConverterWizard
             try
             {
 
-                if (cb0bfb1496acec8b3ef864fc6e070a564.InvokeRequired != true)
+                if (tabControl.InvokeRequired != true)
                 {
                     if (pageMode == 1)
                     {
-                        cb0bfb1496acec8b3ef864fc6e070a564.TabPages[0].Text = A.c2878afbea1190a57922005d3f7c19e80.c08dc7c2c42f25674b1a802dccba9fe73(5713);
-                        cb0bfb1496acec8b3ef864fc6e070a564.TabPages.Remove(c66761af79c2ef8f6dcc2e89986d5e010);
-                        cb0bfb1496acec8b3ef864fc6e070a564.TabPages.Remove(ced50dfdb763722f61c2ca7054337a052);
+                        tabControl.TabPages[0].Text = A.c2878afbea1190a57922005d3f7c19e80.c08dc7c2c42f25674b1a802dccba9fe73(5713);
+                        tabControl.TabPages.Remove(c66761af79c2ef8f6dcc2e89986d5e010);
+                        tabControl.TabPages.Remove(ced50dfdb763722f61c2ca7054337a052);
                         c413e8bbc18136524679154dc45eb2b0e.Visible = true;
 
                         c812d6eda2bd677ac53fcda0f9ae054f7.Visible = false;
@@ -35,7 +35,7 @@ namespace PSTConverterWizard
                     {
                         if (pageMode == 2)
                         {
-                            cb0bfb1496acec8b3ef864fc6e070a564.TabPages[0].Text = A.c2878afbea1190a57922005d3f7c19e80.c08dc7c2c42f25674b1a802dccba9fe73(5728);
+                            tabControl.TabPages[0].Text = A.c2878afbea1190a57922005d3f7c19e80.c08dc7c2c42f25674b1a802dccba9fe73(5728);
                             c812d6eda2bd677ac53fcda0f9ae054f7.Visible = true;
                             c905e235220557e59356991561caa9993.Visible = true;
                             cc27c57d4744d9955940252fdaaa7d627.Visible = true;
@@ -53,14 +53,14 @@ namespace PSTConverterWizard
 
 
 
-                            cb0bfb1496acec8b3ef864fc6e070a564.TabPages.Remove(c66761af79c2ef8f6dcc2e89986d5e010);
-                            cb0bfb1496acec8b3ef864fc6e070a564.TabPages.Remove(ced50dfdb763722f61c2ca7054337a052);
+                            tabControl.TabPages.Remove(c66761af79c2ef8f6dcc2e89986d5e010);
+                            tabControl.TabPages.Remove(ced50dfdb763722f61c2ca7054337a052);
                         }
                         else
                         {
                             if (pageMode == 3)
                             {
-                                cb0bfb1496acec8b3ef864fc6e070a564.TabPages[0].Text = A.c2878afbea1190a57922005d3f7c19e80.c08dc7c2c42f25674b1a802dccba9fe73(5757);
+                                tabControl.TabPages[0].Text = A.c2878afbea1190a57922005d3f7c19e80.c08dc7c2c42f25674b1a802dccba9fe73(5757);
                                 cdf2fc1f3aea7c8f60dc70bc2f20cd42a.Visible = true;
                                 c812d6eda2bd677ac53fcda0f9ae054f7.Visible = true;
                                 c905e235220557e59356991561caa9993.Visible = true;
@@ -72,8 +72,8 @@ namespace PSTConverterWizard
                                 ca16a9f710f29c2a81e162c5762f9b2de.Visible = false;
                                 c6076e94aa913b4afb04710cd0816906c.Visible = false;
                                 c45ed6da9aba69542078f15c7b8c55281.Text = A.c2878afbea1190a57922005d3f7c19e80.c08dc7c2c42f25674b1a802dccba9fe73(5786);
-                                cb0bfb1496acec8b3ef864fc6e070a564.TabPages.Remove(c66761af79c2ef8f6dcc2e89986d5e010);
-                                cb0bfb1496acec8b3ef864fc6e070a564.TabPages.Remove(ced50dfdb763722f61c2ca7054337a052);
+                                tabControl.TabPages.Remove(c66761af79c2ef8f6dcc2e89986d5e010);
+                                tabControl.TabPages.Remove(ced50dfdb763722f61c2ca7054337a052);
 
 
 
@@ -82,7 +82,7 @@ namespace PSTConverterWizard
                             {
                                 if (pageMode == 4)
                                 {
-                                    cb0bfb1496acec8b3ef864fc6e070a564.TabPages[0].Text = A.c2878afbea1190a57922005d3f7c19e80.c08dc7c2c42f25674b1a802dccba9fe73(5801);
+                                    tabControl.TabPages[0].Text = A.c2878afbea1190a57922005d3f7c19e80.c08dc7c2c42f25674b1a802dccba9fe73(5801);
                                     c6076e94aa913b4afb04710cd0816906c.Visible = true;
                                     cdf2fc1f3aea7c8f60dc70bc2f20cd42a.Visible = false;
                                     c45ed6da9aba69542078f15c7b8c55281.Text = A.c2878afbea1190a57922005d3f7c19e80.c08dc7c2c42f25674b1a802dccba9fe73(5830);
@@ -95,8 +95,8 @@ namespace PSTConverterWizard
                                         }
                                     }
 
-                                    cb0bfb1496acec8b3ef864fc6e070a564.TabPages.Insert(1, c66761af79c2ef8f6dcc2e89986d5e010);
-                                    bool refreshed = ccc28fb630397599f0e580324f4e5581c();
+                                    tabControl.TabPages.Insert(1, c66761af79c2ef8f6dcc2e89986d5e010);
+                                    RefreshInsertedPage();
                                 }
                             }
                         }
@@ -104,10 +104,7 @@ namespace PSTConverterWizard
                 }
                 else
                 {
-                    MainWindow.c89b6fa2c999a9f012e29ec72ab911fb8 callback = new MainWindow.c89b6fa2c999a9f012e29ec72ab911fb8(ConfigureSourceTab);
-                    object[] arrayParam = new object[1];
-                    arrayParam[0] = pageMode;
-                    object invokeResult = this.Invoke(callback, arrayParam);
+                    this.Invoke(new ConfigureSourceTabCallback(ConfigureSourceTab), pageMode);
                 }
 
             }
@@ -116,7 +113,7 @@ namespace PSTConverterWizard
             }
         }
 
-        public delegate void c89b6fa2c999a9f012e29ec72ab911fb8(int pageMode);
+        public delegate void ConfigureSourceTabCallback(int pageMode);
 
         private string c36ece9f73978aaadaf90d4b4ebee763e;
 
@@ -125,10 +122,10 @@ namespace PSTConverterWizard
             ConfigureSourceTab(cmbSourceMode.SelectedIndex + 1);
         }
 
-        private bool ccc28fb630397599f0e580324f4e5581c()
+        private bool RefreshInsertedPage()
         {
             c66761af79c2ef8f6dcc2e89986d5e010.Refresh();
-            return cb0bfb1496acec8b3ef864fc6e070a564.TabPages.Contains(c66761af79c2ef8f6dcc2e89986d5e010);
+            return tabControl.TabPages.Contains(c66761af79c2ef8f6dcc2e89986d5e010);
         }
     }
 }

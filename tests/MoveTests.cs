@@ -12,7 +12,7 @@ namespace PSTConverterWizard.Tests
         public MoveTests()
         {
             window.Show();
-            Get<TabControl>("cb0bfb1496acec8b3ef864fc6e070a564").SelectedTab = Get<TabPage>("tabExchange");
+            Get<TabControl>("tabControl").SelectedTab = Get<TabPage>("tabExchange");
             Get<TextBox>("txt_AdminP").Text = admin;
             Get<TextBox>("txt_Adminpass").Text = "secret";
             Get<CheckBox>("chkFnSIdentity").Checked = true;

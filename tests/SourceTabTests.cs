@@ -31,7 +31,7 @@ namespace PSTConverterWizard.Tests
 
         private TabControl Tabs
         {
-            get { return WindowTests.Field<TabControl>(window, "cb0bfb1496acec8b3ef864fc6e070a564"); }
+            get { return WindowTests.Field<TabControl>(window, "tabControl"); }
         }
 
         private TabPage InsertedPage
