@@ -12,10 +12,10 @@ using Microsoft.Identity.Client;
 public partial class MainWindow : Form
 {
 private IEWSClient Client;
-private IPublicClientApplication clIAppe;
+private IPublicClientApplication clientApp;
 private System.Net.ICredentials credentials;
 private string EWSUrl;
-private ExchangeMailboxInfo mboxinfoVar;
+private ExchangeMailboxInfo mailboxInfo;
 private string targetRootFolder;
 
 public MainWindow()
@@ -31,7 +31,7 @@ public MainWindow()
     string httpClientFactory = ConfigurationManager.AppSettings["HttpClientFactory"];
     if (!string.IsNullOrEmpty(httpClientFactory))
         builder = builder.WithHttpClientFactory((IMsalHttpClientFactory)Activator.CreateInstance(Type.GetType(httpClientFactory, true)));
-    clIAppe = builder.Build();
+    clientApp = builder.Build();
 }
 
 /// <summary>
@@ -42,7 +42,7 @@ private void btnMove_Click(object sender, EventArgs e)
 {
     try
     {
-        clIAppe.AcquireTokenByUsernamePassword(new[] { "https://graph.microsoft.com/.default" }, txt_AdminP.Text, txt_Adminpass.Text).ExecuteAsync().Wait();
+        clientApp.AcquireTokenByUsernamePassword(new[] { "https://graph.microsoft.com/.default" }, txt_AdminP.Text, txt_Adminpass.Text).ExecuteAsync().Wait();
     }
     catch (Exception ex)
     {
@@ -76,7 +76,7 @@ private void PrepareStaticFoldertoWK(ref string deletedItems, ref string inbox, 
 /// every failure is swallowed, so on error exchFolder keeps whatever value it had when the failing
 /// call ran, possibly null or its incoming value.
 /// </summary>
-private void CreateExchFolderForMoveOperation(int PSTType, string servername, ref ExchangeFolderInfo exchFolder, string path, string FolderName, bool isSelected, bool isContactsFolder, bool isCalendarFolder, bool isNotesFolder, bool isTasksFolder, bool isIdentityFolder)
+private void CreateExchFolderForMoveOperation(int PSTType, string targetMailbox, ref ExchangeFolderInfo exchFolder, string path, string FolderName, bool isSelected, bool isContactsFolder, bool isCalendarFolder, bool isNotesFolder, bool isTasksFolder, bool isIdentityFolder)
 {
    try
    {
@@ -92,14 +92,12 @@ private void CreateExchFolderForMoveOperation(int PSTType, string servername, re
 
     try
     {
-        string[] scopesnow = new[] { "https://graph.microsoft.com/.default" };
+        string[] scopes = new[] { "https://graph.microsoft.com/.default" };
 
         // WithForceRefresh(true) skips the cached access token and always asks for a new one, so
         // long migrations do not fail mid-run on an expired token. .Result blocks the calling
         // thread until the token arrives.
-        var toke = clIAppe.AcquireTokenSilent(scopesnow, clIAppe.GetAccountsAsync().Result.FirstOrDefault()).WithForceRefresh(true).ExecuteAsync().Result;
-
-        var accessToken = toke.AccessToken;
+        string accessToken = clientApp.AcquireTokenSilent(scopes, clientApp.GetAccountsAsync().Result.FirstOrDefault()).WithForceRefresh(true).ExecuteAsync().Result.AccessToken;
 
         credentials = new OAuthNetworkCredential(accessToken);
 
@@ -119,23 +117,22 @@ private void CreateExchFolderForMoveOperation(int PSTType, string servername, re
 
         // Starts from the admin mailbox; impersonation below may replace it with the impersonated
         // user's mailbox so all later Uri lookups point at that user.
-        mboxinfoVar = Client.GetMailboxInfo(txt_AdminP.Text); 
+        mailboxInfo = Client.GetMailboxInfo(txt_AdminP.Text); 
 
         if (chkImpersonation.Checked)
         {
             // Impersonation applies only to these two source types and only when a target address
-            // is given in servername.
+            // is given in targetMailbox.
             if ((PSTType == 11) || (PSTType == 23))
             {
-                if (servername != "")
+                if (targetMailbox != "")
                 {
                     try
                     {
                         // A failed impersonation or mailbox lookup ends the call with exchFolder
                         // unchanged, so nothing lands in the admin mailbox in the user's place.
-                        Client.ImpersonateUser(ItemChoice.SmtpAddress, servername);
-                        ExchangeMailboxInfo mailboxinfo = Client.GetMailboxInfo(servername);
-                        mboxinfoVar = mailboxinfo;
+                        Client.ImpersonateUser(ItemChoice.SmtpAddress, targetMailbox);
+                        mailboxInfo = Client.GetMailboxInfo(targetMailbox);
 
                     }
                     catch (Exception) { return; }
@@ -148,7 +145,7 @@ private void CreateExchFolderForMoveOperation(int PSTType, string servername, re
         {
             string pathvar = path;
             string currentpath = string.Empty;
-            int indexvar = -1;
+            int separatorIndex = -1;
             // Folder and subfolder identity mode: standard folder names are mapped onto the
             // mailbox's own well-known folders instead of being created as new folders under a
             // target root.
@@ -168,24 +165,24 @@ private void CreateExchFolderForMoveOperation(int PSTType, string servername, re
                     // standard folder itself and must be tested before the "Inbox\" prefix checks,
                     // which handle subfolders beneath it.
                     if (pathvar.ToLower().EndsWith("notes"))
-                        exchFolder = Client.GetFolderInfo(mboxinfoVar.NotesUri);
+                        exchFolder = Client.GetFolderInfo(mailboxInfo.NotesUri);
                     else if (isTasksFolder == true)
                     {
                         // The tasks, calendar and contacts branches share one algorithm. With no
                         // backslash the standard folder is used. Otherwise each leading segment is
                         // looked up or created under the folder of the one before, the first under
                         // RootUri.
-                        indexvar = pathvar.IndexOf('\\');
-                        if (indexvar == -1)
+                        separatorIndex = pathvar.IndexOf('\\');
+                        if (separatorIndex == -1)
                         {
-                            exchFolder = Client.GetFolderInfo(mboxinfoVar.TasksUri);
+                            exchFolder = Client.GetFolderInfo(mailboxInfo.TasksUri);
                         }
                         else
                         {
-                            string parentUri = mboxinfoVar.RootUri;
-                            while (indexvar != -1)
+                            string parentUri = mailboxInfo.RootUri;
+                            while (separatorIndex != -1)
                             {
-                                currentpath = pathvar.Substring(0, indexvar);
+                                currentpath = pathvar.Substring(0, separatorIndex);
                                 Client.FolderExists(parentUri, currentpath, out exchFolder);
                                 if (exchFolder == null)
                                 {
@@ -195,120 +192,117 @@ private void CreateExchFolderForMoveOperation(int PSTType, string servername, re
                                 // Drops the consumed segment and its separator, for example
                                 // "A\B\C" becomes "B\C", then "C", which leaves the last segment
                                 // for the step below.
-                                pathvar = pathvar.Remove(0, indexvar + 1);
-                                indexvar = pathvar.IndexOf('\\');
+                                pathvar = pathvar.Remove(0, separatorIndex + 1);
+                                separatorIndex = pathvar.IndexOf('\\');
                             }
                             // A Uri on the last found segment means the final segment is created
                             // beneath it. Without a Uri it goes under the root.
                             if (exchFolder.Uri == null)
                             {
-                                Client.FolderExists(mboxinfoVar.RootUri, pathvar, out exchFolder);
+                                Client.FolderExists(mailboxInfo.RootUri, pathvar, out exchFolder);
                                 if (exchFolder == null)
                                 {
-                                    exchFolder = Client.CreateFolder(mboxinfoVar.RootUri, pathvar, ExchangeFolderType.TasksFolder);
+                                    exchFolder = Client.CreateFolder(mailboxInfo.RootUri, pathvar, ExchangeFolderType.TasksFolder);
                                 }
                             }
                             else
                             {
-                                string nuri = exchFolder.Uri;
-                                Client.FolderExists(nuri, pathvar, out exchFolder);
+                                Client.FolderExists(parentUri, pathvar, out exchFolder);
                                 if (exchFolder == null)
                                 {
-                                    exchFolder = Client.CreateFolder(nuri, pathvar, ExchangeFolderType.TasksFolder);
+                                    exchFolder = Client.CreateFolder(parentUri, pathvar, ExchangeFolderType.TasksFolder);
                                 }
                             }
                         }
                     }
                     else if (pathvar.ToLower().EndsWith("inbox"))
-                        exchFolder = Client.GetFolderInfo(mboxinfoVar.InboxUri);
+                        exchFolder = Client.GetFolderInfo(mailboxInfo.InboxUri);
                     else if (pathvar.ToLower().EndsWith("deleted items"))
-                        exchFolder = Client.GetFolderInfo(mboxinfoVar.DeletedItemsUri);
+                        exchFolder = Client.GetFolderInfo(mailboxInfo.DeletedItemsUri);
                     else if (pathvar.ToLower().EndsWith("drafts"))
-                        exchFolder = Client.GetFolderInfo(mboxinfoVar.DraftsUri);
+                        exchFolder = Client.GetFolderInfo(mailboxInfo.DraftsUri);
                     else if (pathvar.ToLower().EndsWith("sent items") || pathvar.ToLower().EndsWith("sent"))
-                        exchFolder = Client.GetFolderInfo(mboxinfoVar.SentItemsUri);
+                        exchFolder = Client.GetFolderInfo(mailboxInfo.SentItemsUri);
                     else if (pathvar.ToLower().EndsWith("outbox"))
-                        exchFolder = Client.GetFolderInfo(mboxinfoVar.OutboxUri);
+                        exchFolder = Client.GetFolderInfo(mailboxInfo.OutboxUri);
                     else if (pathvar.ToLower().EndsWith("journal"))
-                        exchFolder = Client.GetFolderInfo(mboxinfoVar.JournalUri);
+                        exchFolder = Client.GetFolderInfo(mailboxInfo.JournalUri);
                     else if (isCalendarFolder == true)
                     {
-                        indexvar = pathvar.IndexOf('\\');
-                        if (indexvar == -1)
+                        separatorIndex = pathvar.IndexOf('\\');
+                        if (separatorIndex == -1)
                         {
-                            exchFolder = Client.GetFolderInfo(mboxinfoVar.CalendarUri);
+                            exchFolder = Client.GetFolderInfo(mailboxInfo.CalendarUri);
                         }
                         else
                         {
-                            string parentUri = mboxinfoVar.RootUri;
-                            while (indexvar != -1)
+                            string parentUri = mailboxInfo.RootUri;
+                            while (separatorIndex != -1)
                             {
-                                currentpath = pathvar.Substring(0, indexvar);
+                                currentpath = pathvar.Substring(0, separatorIndex);
                                 Client.FolderExists(parentUri, currentpath, out exchFolder);
                                 if (exchFolder == null)
                                 {
                                     exchFolder = Client.CreateFolder(parentUri, currentpath, ExchangeFolderType.CalendarFolder);
                                 }
                                 parentUri = exchFolder.Uri;
-                                pathvar = pathvar.Remove(0, indexvar + 1);
-                                indexvar = pathvar.IndexOf('\\');
+                                pathvar = pathvar.Remove(0, separatorIndex + 1);
+                                separatorIndex = pathvar.IndexOf('\\');
                             }
                             if (exchFolder.Uri == null)
                             {
-                                Client.FolderExists(mboxinfoVar.RootUri, pathvar, out exchFolder);
+                                Client.FolderExists(mailboxInfo.RootUri, pathvar, out exchFolder);
                                 if (exchFolder == null)
                                 {
-                                    exchFolder = Client.CreateFolder(mboxinfoVar.RootUri, pathvar, ExchangeFolderType.CalendarFolder);
+                                    exchFolder = Client.CreateFolder(mailboxInfo.RootUri, pathvar, ExchangeFolderType.CalendarFolder);
                                 }
                             }
                             else
                             {
-                                string nuri = exchFolder.Uri;
-                                Client.FolderExists(nuri, pathvar, out exchFolder);
+                                Client.FolderExists(parentUri, pathvar, out exchFolder);
                                 if (exchFolder == null)
                                 {
-                                    exchFolder = Client.CreateFolder(nuri, pathvar, ExchangeFolderType.CalendarFolder);
+                                    exchFolder = Client.CreateFolder(parentUri, pathvar, ExchangeFolderType.CalendarFolder);
                                 }
                             }
                         }
                     }
                     else if (isContactsFolder == true)
                     {
-                        indexvar = pathvar.IndexOf('\\');
-                        if (indexvar == -1)
+                        separatorIndex = pathvar.IndexOf('\\');
+                        if (separatorIndex == -1)
                         {
-                            exchFolder = Client.GetFolderInfo(mboxinfoVar.ContactsUri);
+                            exchFolder = Client.GetFolderInfo(mailboxInfo.ContactsUri);
                         }
                         else
                         {
-                            string parentUri = mboxinfoVar.RootUri;
-                            while (indexvar != -1)
+                            string parentUri = mailboxInfo.RootUri;
+                            while (separatorIndex != -1)
                             {
-                                currentpath = pathvar.Substring(0, indexvar);
+                                currentpath = pathvar.Substring(0, separatorIndex);
                                 Client.FolderExists(parentUri, currentpath, out exchFolder);
                                 if (exchFolder == null)
                                 {
                                     exchFolder = Client.CreateFolder(parentUri, currentpath, ExchangeFolderType.ContactsFolder);
                                 }
                                 parentUri = exchFolder.Uri;
-                                pathvar = pathvar.Remove(0, indexvar + 1);
-                                indexvar = pathvar.IndexOf('\\');
+                                pathvar = pathvar.Remove(0, separatorIndex + 1);
+                                separatorIndex = pathvar.IndexOf('\\');
                             }
                             if (exchFolder.Uri == null)
                             {
-                                Client.FolderExists(mboxinfoVar.RootUri, pathvar, out exchFolder);
+                                Client.FolderExists(mailboxInfo.RootUri, pathvar, out exchFolder);
                                 if (exchFolder == null)
                                 {
-                                    exchFolder = Client.CreateFolder(mboxinfoVar.RootUri, pathvar, ExchangeFolderType.ContactsFolder);
+                                    exchFolder = Client.CreateFolder(mailboxInfo.RootUri, pathvar, ExchangeFolderType.ContactsFolder);
                                 }
                             }
                             else
                             {
-                                string nuri = exchFolder.Uri;
-                                Client.FolderExists(nuri, pathvar, out exchFolder);
+                                Client.FolderExists(parentUri, pathvar, out exchFolder);
                                 if (exchFolder == null)
                                 {
-                                    exchFolder = Client.CreateFolder(nuri, pathvar, ExchangeFolderType.ContactsFolder);
+                                    exchFolder = Client.CreateFolder(parentUri, pathvar, ExchangeFolderType.ContactsFolder);
                                 }
                             }
                         }
@@ -318,192 +312,192 @@ private void CreateExchFolderForMoveOperation(int PSTType, string servername, re
                         // Removes the first "Calendar" match in any letter case, then any
                         // remaining exact-case copies. For example "Calendar\Work" becomes "\Work"
                         // and then "/Work" relative to msgfolderroot.
-                        int uu = pathvar.IndexOf("Calendar", StringComparison.OrdinalIgnoreCase);
-                        if (uu != -1)
+                        int prefixIndex = pathvar.IndexOf("Calendar", StringComparison.OrdinalIgnoreCase);
+                        if (prefixIndex != -1)
                         {
                             // 8 is the length of "Calendar".
-                            pathvar = pathvar.Remove(uu, 8);
+                            pathvar = pathvar.Remove(prefixIndex, 8);
                         }
                         pathvar = pathvar.Replace("Calendar", "");
-                        string tar = pathvar.Replace(@"\", "/");
-                        Client.FolderExists("msgfolderroot", tar, out exchFolder);
+                        string relativePath = pathvar.Replace(@"\", "/");
+                        Client.FolderExists("msgfolderroot", relativePath, out exchFolder);
                         if (exchFolder == null)
-                            exchFolder = Client.CreateFolder("msgfolderroot", tar);
+                            exchFolder = Client.CreateFolder("msgfolderroot", relativePath);
                     }
                     else if (pathvar.IndexOf("Notes\\", StringComparison.OrdinalIgnoreCase) != -1)
                     {
-                        int xa = pathvar.IndexOf("Notes\\", StringComparison.OrdinalIgnoreCase);
-                        if (xa != -1)
+                        int prefixIndex = pathvar.IndexOf("Notes\\", StringComparison.OrdinalIgnoreCase);
+                        if (prefixIndex != -1)
                         {
                             // 6 is the length of "Notes\"; the remainder is created under the
                             // notes folder.
-                            pathvar = pathvar.Remove(xa, 6);
+                            pathvar = pathvar.Remove(prefixIndex, 6);
                         }
                         pathvar = pathvar.Replace("Notes\\", "");
-                        string tar = pathvar.Replace(@"\", "/");
-                        Client.FolderExists(mboxinfoVar.NotesUri, tar, out exchFolder);
+                        string relativePath = pathvar.Replace(@"\", "/");
+                        Client.FolderExists(mailboxInfo.NotesUri, relativePath, out exchFolder);
                         if (exchFolder == null)
-                            exchFolder = Client.CreateFolder(mboxinfoVar.NotesUri, tar);
+                            exchFolder = Client.CreateFolder(mailboxInfo.NotesUri, relativePath);
                     }
                     else if (pathvar.IndexOf("Tasks\\", StringComparison.OrdinalIgnoreCase) != -1)
                     {
-                        int xa = pathvar.IndexOf("Tasks\\", StringComparison.OrdinalIgnoreCase);
-                        if (xa != -1)
+                        int prefixIndex = pathvar.IndexOf("Tasks\\", StringComparison.OrdinalIgnoreCase);
+                        if (prefixIndex != -1)
                         {
                             // 6 is the length of "Tasks\".
-                            pathvar = pathvar.Remove(xa, 6);
+                            pathvar = pathvar.Remove(prefixIndex, 6);
                         }
                         pathvar = pathvar.Replace("Tasks\\", "");
-                        string tar = pathvar.Replace(@"\", "/");
-                        Client.FolderExists(mboxinfoVar.TasksUri, tar, out exchFolder);
+                        string relativePath = pathvar.Replace(@"\", "/");
+                        Client.FolderExists(mailboxInfo.TasksUri, relativePath, out exchFolder);
                         if (exchFolder == null)
-                            exchFolder = Client.CreateFolder(mboxinfoVar.TasksUri, tar);
+                            exchFolder = Client.CreateFolder(mailboxInfo.TasksUri, relativePath);
                     }
                     else if (pathvar.IndexOf("Inbox\\", StringComparison.OrdinalIgnoreCase) != -1 || pathvar.IndexOf(inbox + @"\", StringComparison.OrdinalIgnoreCase) != -1)
                     {
                         // The localized name is stripped first, then the English "Inbox\", so a
                         // path works whether the source uses either name.
-                        int xa = pathvar.IndexOf(inbox + @"\", StringComparison.OrdinalIgnoreCase);
-                        if (xa != -1)
+                        int prefixIndex = pathvar.IndexOf(inbox + @"\", StringComparison.OrdinalIgnoreCase);
+                        if (prefixIndex != -1)
                         {
-                            pathvar = pathvar.Remove(xa, inbox.Length + 1);
+                            pathvar = pathvar.Remove(prefixIndex, inbox.Length + 1);
                         }
-                        xa = pathvar.IndexOf("Inbox\\", StringComparison.OrdinalIgnoreCase);
-                        if (xa != -1)
+                        prefixIndex = pathvar.IndexOf("Inbox\\", StringComparison.OrdinalIgnoreCase);
+                        if (prefixIndex != -1)
                         {
                             // 6 is the length of "Inbox\".
-                            pathvar = pathvar.Remove(xa, 6);
+                            pathvar = pathvar.Remove(prefixIndex, 6);
                         }
                         pathvar = pathvar.Replace("Inbox\\", "");
-                        string tar = pathvar.Replace(@"\", "/");
-                        Client.FolderExists(mboxinfoVar.InboxUri, tar, out exchFolder);
+                        string relativePath = pathvar.Replace(@"\", "/");
+                        Client.FolderExists(mailboxInfo.InboxUri, relativePath, out exchFolder);
                         if (exchFolder == null)
-                            exchFolder = Client.CreateFolder(mboxinfoVar.InboxUri, tar);
+                            exchFolder = Client.CreateFolder(mailboxInfo.InboxUri, relativePath);
                     }
                     else if (pathvar.IndexOf("Deleted Items\\", StringComparison.OrdinalIgnoreCase) != -1 || pathvar.IndexOf(deletedItems + @"\", StringComparison.OrdinalIgnoreCase) != -1)
                     {
-                        int xa = pathvar.IndexOf(deletedItems + @"\", StringComparison.OrdinalIgnoreCase);
-                        if (xa != -1)
+                        int prefixIndex = pathvar.IndexOf(deletedItems + @"\", StringComparison.OrdinalIgnoreCase);
+                        if (prefixIndex != -1)
                         {
-                            pathvar = pathvar.Remove(xa, deletedItems.Length + 1);
+                            pathvar = pathvar.Remove(prefixIndex, deletedItems.Length + 1);
                         }
-                        xa = pathvar.IndexOf("Deleted Items\\", StringComparison.OrdinalIgnoreCase);
-                        if (xa != -1)
+                        prefixIndex = pathvar.IndexOf("Deleted Items\\", StringComparison.OrdinalIgnoreCase);
+                        if (prefixIndex != -1)
                         {
                             // 14 is the length of "Deleted Items\".
-                            pathvar = pathvar.Remove(xa, 14);
+                            pathvar = pathvar.Remove(prefixIndex, 14);
                         }
                         pathvar = pathvar.Replace("Deleted Items\\", "");
-                        string tar = pathvar.Replace(@"\", "/");
-                        Client.FolderExists(mboxinfoVar.DeletedItemsUri, tar, out exchFolder);
+                        string relativePath = pathvar.Replace(@"\", "/");
+                        Client.FolderExists(mailboxInfo.DeletedItemsUri, relativePath, out exchFolder);
                         if (exchFolder == null)
-                            exchFolder = Client.CreateFolder(mboxinfoVar.DeletedItemsUri, tar);
+                            exchFolder = Client.CreateFolder(mailboxInfo.DeletedItemsUri, relativePath);
                     }
                     else if (pathvar.IndexOf("Drafts\\", StringComparison.OrdinalIgnoreCase) != -1 || pathvar.IndexOf(drafts + @"\", StringComparison.OrdinalIgnoreCase) != -1)
                     {
-                        int xa = pathvar.IndexOf(drafts + @"\", StringComparison.OrdinalIgnoreCase);
-                        if (xa != -1)
+                        int prefixIndex = pathvar.IndexOf(drafts + @"\", StringComparison.OrdinalIgnoreCase);
+                        if (prefixIndex != -1)
                         {
-                            pathvar = pathvar.Remove(xa, drafts.Length + 1);
+                            pathvar = pathvar.Remove(prefixIndex, drafts.Length + 1);
                         }
-                        xa = pathvar.IndexOf("Drafts\\", StringComparison.OrdinalIgnoreCase);
-                        if (xa != -1)
+                        prefixIndex = pathvar.IndexOf("Drafts\\", StringComparison.OrdinalIgnoreCase);
+                        if (prefixIndex != -1)
                         {
                             // 7 is the length of "Drafts\".
-                            pathvar = pathvar.Remove(xa, 7);
+                            pathvar = pathvar.Remove(prefixIndex, 7);
                         }
                         pathvar = pathvar.Replace("Drafts\\", "");
-                        string tar = pathvar.Replace(@"\", "/");
-                        Client.FolderExists(mboxinfoVar.DraftsUri, tar, out exchFolder);
+                        string relativePath = pathvar.Replace(@"\", "/");
+                        Client.FolderExists(mailboxInfo.DraftsUri, relativePath, out exchFolder);
                         if (exchFolder == null)
-                            exchFolder = Client.CreateFolder(mboxinfoVar.DraftsUri, tar);
+                            exchFolder = Client.CreateFolder(mailboxInfo.DraftsUri, relativePath);
                     }
                     else if (pathvar.IndexOf("Sent Items\\", StringComparison.OrdinalIgnoreCase) != -1 || pathvar.IndexOf("Sent\\", StringComparison.OrdinalIgnoreCase) != -1 || pathvar.IndexOf(sentItems + @"\", StringComparison.OrdinalIgnoreCase) != -1)
                     {
                         // Three spellings are stripped in turn: the localized name, "Sent Items\"
                         // (11 characters) and "Sent\" (5 characters).
-                        int xa = pathvar.IndexOf(sentItems + @"\", StringComparison.OrdinalIgnoreCase);
-                        if (xa != -1)
+                        int prefixIndex = pathvar.IndexOf(sentItems + @"\", StringComparison.OrdinalIgnoreCase);
+                        if (prefixIndex != -1)
                         {
-                            pathvar = pathvar.Remove(xa, sentItems.Length + 1);
+                            pathvar = pathvar.Remove(prefixIndex, sentItems.Length + 1);
                         }
-                        xa = pathvar.IndexOf("Sent Items\\", StringComparison.OrdinalIgnoreCase);
-                        if (xa != -1)
+                        prefixIndex = pathvar.IndexOf("Sent Items\\", StringComparison.OrdinalIgnoreCase);
+                        if (prefixIndex != -1)
                         {
-                            pathvar = pathvar.Remove(xa, 11);
+                            pathvar = pathvar.Remove(prefixIndex, 11);
                         }
-                        xa = pathvar.IndexOf("Sent\\", StringComparison.OrdinalIgnoreCase);
-                        if (xa != -1)
+                        prefixIndex = pathvar.IndexOf("Sent\\", StringComparison.OrdinalIgnoreCase);
+                        if (prefixIndex != -1)
                         {
-                            pathvar = pathvar.Remove(xa, 5);
+                            pathvar = pathvar.Remove(prefixIndex, 5);
                         }
                         pathvar = pathvar.Replace("Sent Items\\", "");
-                        string tar = pathvar.Replace(@"\", "/");
-                        Client.FolderExists(mboxinfoVar.SentItemsUri, tar, out exchFolder);
+                        string relativePath = pathvar.Replace(@"\", "/");
+                        Client.FolderExists(mailboxInfo.SentItemsUri, relativePath, out exchFolder);
                         if (exchFolder == null)
-                            exchFolder = Client.CreateFolder(mboxinfoVar.SentItemsUri, tar);
+                            exchFolder = Client.CreateFolder(mailboxInfo.SentItemsUri, relativePath);
                     }
                     else if (pathvar.IndexOf("Outbox\\", StringComparison.OrdinalIgnoreCase) != -1)
                     {
-                        int xa = pathvar.IndexOf("Outbox\\", StringComparison.OrdinalIgnoreCase);
-                        if (xa != -1)
+                        int prefixIndex = pathvar.IndexOf("Outbox\\", StringComparison.OrdinalIgnoreCase);
+                        if (prefixIndex != -1)
                         {
                             // 7 is the length of "Outbox\".
-                            pathvar = pathvar.Remove(xa, 7);
+                            pathvar = pathvar.Remove(prefixIndex, 7);
                         }
                         pathvar = pathvar.Replace("Outbox\\", "");
-                        string tar = pathvar.Replace(@"\", "/");
-                        Client.FolderExists(mboxinfoVar.OutboxUri, tar, out exchFolder);
+                        string relativePath = pathvar.Replace(@"\", "/");
+                        Client.FolderExists(mailboxInfo.OutboxUri, relativePath, out exchFolder);
                         if (exchFolder == null)
-                            exchFolder = Client.CreateFolder(mboxinfoVar.OutboxUri, tar);
+                            exchFolder = Client.CreateFolder(mailboxInfo.OutboxUri, relativePath);
                     }
                     else if (pathvar.IndexOf("Journal\\", StringComparison.OrdinalIgnoreCase) != -1)
                     {
-                        int xa = pathvar.IndexOf("Journal\\", StringComparison.OrdinalIgnoreCase);
-                        if (xa != -1)
+                        int prefixIndex = pathvar.IndexOf("Journal\\", StringComparison.OrdinalIgnoreCase);
+                        if (prefixIndex != -1)
                         {
                             // 8 is the length of "Journal\".
-                            pathvar = pathvar.Remove(xa, 8);
+                            pathvar = pathvar.Remove(prefixIndex, 8);
                         }
                         pathvar = pathvar.Replace("Journal\\", "");
-                        string tar = pathvar.Replace(@"\", "/");
-                        Client.FolderExists(mboxinfoVar.JournalUri, tar, out exchFolder);
+                        string relativePath = pathvar.Replace(@"\", "/");
+                        Client.FolderExists(mailboxInfo.JournalUri, relativePath, out exchFolder);
                         if (exchFolder == null)
-                            exchFolder = Client.CreateFolder(mboxinfoVar.JournalUri, tar);
+                            exchFolder = Client.CreateFolder(mailboxInfo.JournalUri, relativePath);
                     }
                     else if (pathvar.IndexOf("Junk E-Mail\\", StringComparison.OrdinalIgnoreCase) != -1)
                     {
-                        int xa = pathvar.IndexOf("Junk E-Mail\\", StringComparison.OrdinalIgnoreCase);
-                        if (xa != -1)
+                        int prefixIndex = pathvar.IndexOf("Junk E-Mail\\", StringComparison.OrdinalIgnoreCase);
+                        if (prefixIndex != -1)
                         {
                             // 12 is the length of "Junk E-Mail\".
-                            pathvar = pathvar.Remove(xa, 12);
+                            pathvar = pathvar.Remove(prefixIndex, 12);
                         }
                         pathvar = pathvar.Replace("Junk E-Mail\\", "");
-                        string tar = pathvar.Replace(@"\", "/");
-                        Client.FolderExists(mboxinfoVar.JunkeMailsUri, tar, out exchFolder);
+                        string relativePath = pathvar.Replace(@"\", "/");
+                        Client.FolderExists(mailboxInfo.JunkeMailsUri, relativePath, out exchFolder);
                         if (exchFolder == null)
-                            exchFolder = Client.CreateFolder(mboxinfoVar.JunkeMailsUri, tar);
+                            exchFolder = Client.CreateFolder(mailboxInfo.JunkeMailsUri, relativePath);
                     }
                     else
                     {
                         // A path with no standard folder prefix keeps its full structure under the
                         // mailbox root.
-                        string path1 = pathvar.Replace(@"\", "/");
+                        string relativePath = pathvar.Replace(@"\", "/");
                         try
                         {
 
-                            Client.FolderExists(mboxinfoVar.RootUri, path1, out exchFolder);
+                            Client.FolderExists(mailboxInfo.RootUri, relativePath, out exchFolder);
                             if (exchFolder == null)
-                                exchFolder = Client.CreateFolder(mboxinfoVar.RootUri, path1);
+                                exchFolder = Client.CreateFolder(mailboxInfo.RootUri, relativePath);
                         }
                         catch (Exception)
                         {
                             // Fallback when the full path fails: only the folder name (FolderName) is
                             // used, creating a flat folder directly under the root.
-                            Client.FolderExists(mboxinfoVar.RootUri, FolderName, out exchFolder);
+                            Client.FolderExists(mailboxInfo.RootUri, FolderName, out exchFolder);
                             if (exchFolder == null)
-                                exchFolder = Client.CreateFolder(mboxinfoVar.RootUri, FolderName);
+                                exchFolder = Client.CreateFolder(mailboxInfo.RootUri, FolderName);
                         }
 
                     }
@@ -518,49 +512,48 @@ private void CreateExchFolderForMoveOperation(int PSTType, string servername, re
                 // Outside identity mode everything lives under targetRootFolder, for example
                 // "Root\Sub\Leaf" here and "Root/Sub/Leaf" for mail. These branches only look up
                 // the folder and never create it, so exchFolder stays null when the folder is missing.
-                string path1 = targetRootFolder + @"\" + pathvar;
+                string targetPath = targetRootFolder + @"\" + pathvar;
 
                 // The slash separator is turned off just for this lookup, so the path splits on
                 // backslashes, and restored right after.
                 // If FolderExists throws, it is left off for the rest of this call, but the next
                 // call builds a new client.
                 Client.UseSlashAsFolderSeparator = false;
-                Client.FolderExists(mboxinfoVar.ContactsUri, path1, out exchFolder);
+                Client.FolderExists(mailboxInfo.ContactsUri, targetPath, out exchFolder);
                 Client.UseSlashAsFolderSeparator = true;
             }
             else if (isCalendarFolder == true)
             {
-                string path1 = targetRootFolder + @"\" + pathvar;
+                string targetPath = targetRootFolder + @"\" + pathvar;
 
                 Client.UseSlashAsFolderSeparator = false;
-                Client.FolderExists(mboxinfoVar.CalendarUri, path1, out exchFolder);
+                Client.FolderExists(mailboxInfo.CalendarUri, targetPath, out exchFolder);
                 Client.UseSlashAsFolderSeparator = true;
             }
             else if (isTasksFolder == true)
             {
-                string path1 = targetRootFolder + @"\" + pathvar;
+                string targetPath = targetRootFolder + @"\" + pathvar;
 
                 Client.UseSlashAsFolderSeparator = false;
-                Client.FolderExists(mboxinfoVar.TasksUri, path1, out exchFolder);
+                Client.FolderExists(mailboxInfo.TasksUri, targetPath, out exchFolder);
                 Client.UseSlashAsFolderSeparator = true;
             }
             else
             {
-                string tar = pathvar.Replace(@"\", "/");
-                string path1 = targetRootFolder + "/" + tar;
+                string targetPath = targetRootFolder + "/" + pathvar.Replace(@"\", "/");
                 string root = "";
                   
                 // The mail tree is searched either from the mailbox root or from the top of the
                 // message folder tree, depending on the checkbox.
                 if (chkMailboxRoot.Checked == true)
                 {
-                    root = mboxinfoVar.RootUri;
+                    root = mailboxInfo.RootUri;
                 }
                 else
                 {
                     root = "msgfolderroot";
                 }
-                Client.FolderExists(root, path1, out exchFolder);
+                Client.FolderExists(root, targetPath, out exchFolder);
             }
         }
 
